@@ -20,8 +20,8 @@ public static class Host {
 			return new PressSpaceToLoadGame { play_intro = playIntro };
 		case "SplashFadeList":
 			FadeTime firstTime = new FadeTime(), secondTime = new FadeTime();
-			firstTime.BulletEvent(1.0f, 1.0f, 1.0f);
-			secondTime.BulletEvent(0.5f, 0.5f, 0.5f);
+			firstTime.SetTimes(1.0f, 1.0f, 1.0f);
+			secondTime.SetTimes(0.5f, 0.5f, 0.5f);
 			images = new[] { ("fadeList[0]", first), ("fadeList[1]", second) };
 			return new SplashFadeList { fadeList = new[] { first, second }, Timer = new[] { firstTime, secondTime }, NextScene = "menu" };
 		case "game":

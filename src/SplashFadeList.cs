@@ -7,11 +7,11 @@ public class FadeTime {
 	public float stay;
 	public float fadeOut;
 	
-	public void BulletEvent(float a, float b, float c){
+	public void SetTimes(float fadeInTime, float stayTime, float fadeOutTime){
 		
-		fadeIn = a;
-		stay = b;
-		fadeOut = c;
+		fadeIn = fadeInTime;
+		stay = stayTime;
+		fadeOut = fadeOutTime;
 		
 	}
 }

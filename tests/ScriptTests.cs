@@ -33,8 +33,8 @@ public class ScriptTests {
 	public void SplashFadeList_FadesEachImageInTurnThenLoadsNextScene() {
 		Application.loadedLevelName = null;
 		FadeTime first = new FadeTime(), second = new FadeTime();
-		first.BulletEvent(1.0f, 0.5f, 0.5f);
-		second.BulletEvent(0.25f, 0.25f, 0.25f);
+		first.SetTimes(1.0f, 0.5f, 0.5f);
+		second.SetTimes(0.25f, 0.25f, 0.25f);
 		GUITexture[] images = { new GUITexture { color = new Color(1, 1, 1, 1) }, new GUITexture { color = new Color(1, 1, 1, 1) } };
 		var splash = new SplashFadeList { fadeList = images, Timer = new[] { first, second }, NextScene = "menu" };
 		Host.Call(splash, "Awake");
