@@ -4,7 +4,7 @@ public class game : MonoBehaviour {
 	public GUITexture meter;
 	public GUITexture win;
 	public GameObject sleep;
-	private float sleeps;
+	private float sleepTime;
 	private bool Running = true;
 	public float winTime = 10.0f;
 	// Use this for initialization
@@ -20,8 +20,8 @@ public class game : MonoBehaviour {
 				// Grows the meter's height by 30 pixels per second held; at winTime 10 that adds
 				// 300.
 				meter.pixelInset = new Rect(meter.pixelInset.x,meter.pixelInset.y,meter.pixelInset.width,meter.pixelInset.height + Time.deltaTime * 30.0f);
-				sleeps+=Time.deltaTime;
-				if(sleeps >= winTime){
+				sleepTime+=Time.deltaTime;
+				if(sleepTime >= winTime){
 					Running = false;
 				}
 			} else {
